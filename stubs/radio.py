@@ -13,7 +13,7 @@ import termios
 import tty
 
 DIAL_LOCK, SPLIT, CLARIFIER, VFO_B, MEMORY, TRANSMIT, HAM_STEPPING = 1, 2, 4, 8, 16, 32, 64
-FLAG_OPCODES = {1: SPLIT, 4: DIAL_LOCK, 9: CLARIFIER, 13: HAM_STEPPING}
+FLAG_OPCODES = {1: SPLIT, 4: DIAL_LOCK, 5: VFO_B, 9: CLARIFIER, 13: HAM_STEPPING}
 STEP = 10  # Up and Down move the frequency by 0.10 kHz.
 
 
@@ -50,9 +50,8 @@ class Radio:
         opcode, parameter = data[4], data[3]
         if opcode in FLAG_OPCODES:
             self.flags = self.flags | FLAG_OPCODES[opcode] if parameter else self.flags & ~FLAG_OPCODES[opcode]
-        elif opcode == 5:
-            self.flags = self.flags | VFO_B if parameter else self.flags & ~VFO_B
-            self.operating = list(self.selected())
+            if opcode == 5:
+                self.operating = list(self.selected())
         elif opcode in (7, 8):
             self.set_operating(frequency=self.operating[0] + (STEP if opcode == 7 else -STEP))
         elif opcode == 10:

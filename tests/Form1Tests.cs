@@ -39,13 +39,12 @@ namespace ft757gxiicontroller
         /// Starts the radio and shows a Form1 as Program does, which runs its Load, then picks the
         /// radio's port in "Serial Port". Nothing pumps messages, so Timer1 ticks only through Tick.
         /// </summary>
-        Form1 Start(string options = "")
+        void Start(string options = "")
         {
             StartRadio(options);
             form = new Form1();
             form.Show();
             form.ComboBox5.SelectedItem = Link;
-            return form;
         }
 
         public void Dispose()
