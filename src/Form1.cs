@@ -95,9 +95,17 @@ namespace ft757gxiicontroller
         {
             if (e.KeyCode == System.Windows.Forms.Keys.Return)
             {
+                // An entry that is not a number is not sent. Polling resumes, and the next poll
+                // shows the radio's frequency again.
+                decimal entry;
+                if (!decimal.TryParse(TextBox1.Text, out entry))
+                {
+                    Timer1.Start();
+                    return;
+                }
                 // Formats the entry as "000000.00" so each digit has a fixed index. For example,
                 // 14.25 becomes "000014.25", where index 6 is the point and is never sent.
-                sendfreq = Microsoft.VisualBasic.Strings.Format(Convert.ToDecimal(TextBox1.Text), "000000.00").ToString().ToCharArray();
+                sendfreq = Microsoft.VisualBasic.Strings.Format(entry, "000000.00").ToString().ToCharArray();
 
                 // Code page 1252 makes each character written below go out as a single byte.
                 SerialPort1.Encoding = System.Text.Encoding.GetEncoding(1252);
@@ -151,18 +159,28 @@ namespace ft757gxiicontroller
 
         private void Timer1_Tick(object sender, EventArgs e)
         {
-            SerialPort1.Open();
+            // A port that is gone, such as an unplugged adapter, shows the same as a timeout below.
+            // The next tick tries again.
+            try
+            {
+                SerialPort1.Open();
+            }
+            catch (System.IO.IOException)
+            {
+                Label3.ForeColor = System.Drawing.Color.Black;
+                Label3.Text = "Reconnecting to CAT...";
+                return;
+            }
             // Opcode 16 asks for the status block. Every field read below comes from its first 25
             // bytes.
             SerialPort1.Write("\0\0\0\0" + Microsoft.VisualBasic.Strings.Chr(16));
-            timeoutcount = Convert.ToString(0);
-            // The loop waits for the full 75-byte reply. It sleeps at least 1 ms per pass and
-            // gives up after 500 passes.
+            timeoutcount = Convert.ToString(Environment.TickCount);
+            // The loop waits for the full 75-byte reply. It gives up when 500 ms have passed,
+            // however long each 1 ms sleep takes.
             while (SerialPort1.BytesToRead < 75)
             {
                 System.Threading.Thread.Sleep(1);
-                timeoutcount = Convert.ToString(Convert.ToDouble(timeoutcount) + 1);
-                if (Convert.ToDouble(timeoutcount) > 500)
+                if (Environment.TickCount - Convert.ToInt32(timeoutcount) > 500)
                 {
                     // On timeout the port is closed and the old values stay on screen. The next
                     // tick tries again.

@@ -101,6 +101,10 @@ namespace ft757gxiicontroller
         {
             Start();
             Raise(form.TextBox1, "OnClick", EventArgs.Empty);
+            form.TextBox1.Text = "";
+            Raise(form.TextBox1, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            Assert.True(form.Timer1.Enabled);
+            Raise(form.TextBox1, "OnClick", EventArgs.Empty);
             Assert.False(form.Timer1.Enabled);
             form.TextBox1.Text = "14285.99";
             Raise(form.TextBox1, "OnKeyDown", new KeyEventArgs(Keys.Return));
@@ -184,9 +188,14 @@ namespace ft757gxiicontroller
         }
 
         [Fact]
-        public void SilentRadioShowsReconnectingAndKeepsTheOldValues()
+        public void LostOrSilentRadioShowsReconnectingAndKeepsTheOldValues()
         {
             Start();
+            Tick();
+            StopRadio();
+            Tick();
+            Assert.Equal("Reconnecting to CAT...", form.Label3.Text);
+            StartRadio();
             Tick();
             StopRadio();
             StartRadio("--silent");
