@@ -5,7 +5,7 @@ namespace ft757gxiicontroller
     public partial class Form1 : System.Windows.Forms.Form
     {
         byte[] Data = new byte[75];
-        string statusbyte;
+        int statusbyte;
         char[] sendfreq = new char[5];
         string timeoutcount;
 
@@ -207,31 +207,31 @@ namespace ft757gxiicontroller
             ComboBox2.SelectedIndex = Convert.ToInt32(Microsoft.VisualBasic.Conversion.Hex(Data[14].ToString()));
             ComboBox3.SelectedIndex = Convert.ToInt32(Microsoft.VisualBasic.Conversion.Hex(Data[19].ToString()));
             ComboBox4.SelectedIndex = Convert.ToInt32(Microsoft.VisualBasic.Conversion.Hex(Data[24].ToString()));
-            statusbyte = Data[0].ToString();
+            statusbyte = Data[0];
 
             // The status bits are tested from the highest down. Each test subtracts its bit, so
             // the lower tests see only the lower bits. Reordering the tests would break the
             // decoding. Bit 128 is dropped.
-            if (Convert.ToDouble(statusbyte) >= 128)
+            if (statusbyte >= 128)
             {
-                statusbyte = Convert.ToString(Convert.ToDouble(statusbyte) - 128);
+                statusbyte -= 128;
             }
             // Bit 64 is band stepping.
-            if (Convert.ToDouble(statusbyte) >= 64)
+            if (statusbyte >= 64)
             {
                 CheckBox7.Checked = true;
-                statusbyte = Convert.ToString(Convert.ToDouble(statusbyte) - 64);
+                statusbyte -= 64;
             }
             else
             {
                 CheckBox7.Checked = false;
             }
             // Bit 32 is transmit.
-            if (Convert.ToDouble(statusbyte) >= 32)
+            if (statusbyte >= 32)
             {
                 Label3.Text = "ON AIR";
                 Label3.ForeColor = System.Drawing.Color.Red;
-                statusbyte = Convert.ToString(Convert.ToDouble(statusbyte) - 32);
+                statusbyte -= 32;
             }
             else
             {
@@ -239,10 +239,10 @@ namespace ft757gxiicontroller
                 Label3.ForeColor = System.Drawing.Color.Green;
             }
             // Bit 16 is memory mode. While it is set, the VFO controls are disabled.
-            if (Convert.ToDouble(statusbyte) >= 16)
+            if (statusbyte >= 16)
             {
                 CheckBox4.Checked = true;
-                statusbyte = Convert.ToString(Convert.ToDouble(statusbyte) - 16);
+                statusbyte -= 16;
                 TextBox1.Enabled = false;
                 RadioButton1.Enabled = false;
                 RadioButton2.Enabled = false;
@@ -265,40 +265,40 @@ namespace ft757gxiicontroller
                 ComboBox1.Enabled = true;
             }
             // Bit 8 selects VFO B. When it is clear, VFO A is selected.
-            if (Convert.ToDouble(statusbyte) >= 8)
+            if (statusbyte >= 8)
             {
                 RadioButton2.Checked = true;
-                statusbyte = Convert.ToString(Convert.ToDouble(statusbyte) - 8);
+                statusbyte -= 8;
             }
             else
             {
                 RadioButton1.Checked = true;
             }
             // Bit 4 is the clarifier.
-            if (Convert.ToDouble(statusbyte) >= 4)
+            if (statusbyte >= 4)
             {
                 CheckBox3.Checked = true;
-                statusbyte = Convert.ToString(Convert.ToDouble(statusbyte) - 4);
+                statusbyte -= 4;
             }
             else
             {
                 CheckBox3.Checked = false;
             }
             // Bit 2 is split.
-            if (Convert.ToDouble(statusbyte) >= 2)
+            if (statusbyte >= 2)
             {
                 CheckBox2.Checked = true;
-                statusbyte = Convert.ToString(Convert.ToDouble(statusbyte) - 2);
+                statusbyte -= 2;
             }
             else
             {
                 CheckBox2.Checked = false;
             }
             // Bit 1 is dial lock.
-            if (Convert.ToDouble(statusbyte) >= 1)
+            if (statusbyte >= 1)
             {
                 CheckBox1.Checked = true;
-                statusbyte = Convert.ToString(Convert.ToDouble(statusbyte) - 1);
+                statusbyte -= 1;
             }
             else
             {
