@@ -7,7 +7,7 @@ namespace ft757gxiicontroller
         byte[] Data = new byte[75];
         int statusbyte;
         char[] sendfreq = new char[5];
-        string timeoutcount;
+        int waitstart;
 
         public Form1()
         {
@@ -174,13 +174,13 @@ namespace ft757gxiicontroller
             // Opcode 16 asks for the status block. Every field read below comes from its first 25
             // bytes.
             SerialPort1.Write("\0\0\0\0" + Microsoft.VisualBasic.Strings.Chr(16));
-            timeoutcount = Convert.ToString(Environment.TickCount);
-            // The loop waits for the full 75-byte reply. It gives up when 500 ms have passed,
-            // however long each 1 ms sleep takes.
+            waitstart = Environment.TickCount;
+            // The loop waits for the full 75-byte reply. It gives up when the port's read timeout
+            // (500 ms) has passed, however long each 1 ms sleep takes.
             while (SerialPort1.BytesToRead < 75)
             {
                 System.Threading.Thread.Sleep(1);
-                if (Environment.TickCount - Convert.ToInt32(timeoutcount) > 500)
+                if (Environment.TickCount - waitstart > SerialPort1.ReadTimeout)
                 {
                     // On timeout the port is closed and the old values stay on screen. The next
                     // tick tries again.
