@@ -105,7 +105,7 @@ namespace ft757gxiicontroller
                 }
                 // Formats the entry as "000000.00" so each digit has a fixed index. For example,
                 // 14.25 becomes "000014.25", where index 6 is the point and is never sent.
-                sendfreq = Microsoft.VisualBasic.Strings.Format(entry, "000000.00").ToString().ToCharArray();
+                sendfreq = Microsoft.VisualBasic.Strings.Format(entry, "000000.00").ToCharArray();
 
                 // Code page 1252 makes each character written below go out as a single byte.
                 SerialPort1.Encoding = System.Text.Encoding.GetEncoding(1252);
@@ -192,21 +192,20 @@ namespace ft757gxiicontroller
             }
             SerialPort1.Read(Data, 0, 75);
             SerialPort1.Close();
-            // Each frequency is four BCD bytes, least significant first. Data[n].ToString() gives
-            // the byte as decimal, and Hex turns it back into its two BCD digits. For example,
-            // 0x14 is 20, Hex gives "14", and the value is 14. Bytes 8, 7, 6, 5 of 0x00 0x14 0x25
-            // 0x00 display as 14.25.
-            TextBox1.Text = Convert.ToString(Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[8].ToString())) * 10000 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[7].ToString())) * 100 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[6].ToString())) + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[5].ToString())) / 100);
+            // Each frequency is four BCD bytes, least significant first. Hex gives a byte's two hex
+            // digits, which are its two BCD digits. For example, 0x14 gives "14", and the value is
+            // 14. Bytes 8, 7, 6, 5 of 0x00 0x14 0x25 0x00 display as 14.25.
+            TextBox1.Text = Convert.ToString(Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[8])) * 10000 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[7])) * 100 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[6])) + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[5])) / 100);
 
-            TextBox2.Text = Convert.ToString(Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[13].ToString())) * 10000 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[12].ToString())) * 100 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[11].ToString())) + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[10].ToString())) / 100);
-            TextBox3.Text = Convert.ToString(Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[18].ToString())) * 10000 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[17].ToString())) * 100 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[16].ToString())) + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[15].ToString())) / 100);
-            TextBox4.Text = Convert.ToString(Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[23].ToString())) * 10000 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[22].ToString())) * 100 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[21].ToString())) + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[20].ToString())) / 100);
+            TextBox2.Text = Convert.ToString(Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[13])) * 10000 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[12])) * 100 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[11])) + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[10])) / 100);
+            TextBox3.Text = Convert.ToString(Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[18])) * 10000 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[17])) * 100 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[16])) + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[15])) / 100);
+            TextBox4.Text = Convert.ToString(Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[23])) * 10000 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[22])) * 100 + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[21])) + Convert.ToDouble(Microsoft.VisualBasic.Conversion.Hex(Data[20])) / 100);
             // The mode byte, read as BCD, indexes the six mode list entries. A value above 5 would
             // be outside the list.
-            ComboBox1.SelectedIndex = Convert.ToInt32(Microsoft.VisualBasic.Conversion.Hex(Data[9].ToString()));
-            ComboBox2.SelectedIndex = Convert.ToInt32(Microsoft.VisualBasic.Conversion.Hex(Data[14].ToString()));
-            ComboBox3.SelectedIndex = Convert.ToInt32(Microsoft.VisualBasic.Conversion.Hex(Data[19].ToString()));
-            ComboBox4.SelectedIndex = Convert.ToInt32(Microsoft.VisualBasic.Conversion.Hex(Data[24].ToString()));
+            ComboBox1.SelectedIndex = Convert.ToInt32(Microsoft.VisualBasic.Conversion.Hex(Data[9]));
+            ComboBox2.SelectedIndex = Convert.ToInt32(Microsoft.VisualBasic.Conversion.Hex(Data[14]));
+            ComboBox3.SelectedIndex = Convert.ToInt32(Microsoft.VisualBasic.Conversion.Hex(Data[19]));
+            ComboBox4.SelectedIndex = Convert.ToInt32(Microsoft.VisualBasic.Conversion.Hex(Data[24]));
             statusbyte = Data[0];
 
             // The status bits are tested from the highest down. Each test subtracts its bit, so
